@@ -94,6 +94,7 @@ namespace PDForsell2
 
 				}
 				doc.Close();
+				output.Close();
 
 				
 				//check_tempfileを削除
@@ -122,6 +123,7 @@ namespace PDForsell2
 
 					doc2.Close();
 					writer2.Close();
+					output2.Close();
 			
 					
 					//check_tempfileを削除
@@ -133,7 +135,8 @@ namespace PDForsell2
 
 					{
 						PdfReader reader3 = new PdfReader(TEMPPATH + TEMPFILE);
-						PdfStamper stamper = new PdfStamper(reader3, new FileStream(path, FileMode.Create));
+						FileStream output3 = new FileStream(path, FileMode.Create);
+						PdfStamper stamper = new PdfStamper(reader3, output3);
 						
 						//PDFのプロパティ
 						this.setPDFProperty(reader3, stamper, pp);
@@ -149,7 +152,7 @@ namespace PDForsell2
 						// The empty catch then leaves the flag untouched.
 						try
 						{
-							string pageLayout = a.Get(PdfName.PAGELAYOUT).ToString();	//ページレイアウトのモード用
+							string pageLayout = a.Get(PdfName.Pagelayout).ToString();	//ページレイアウトのモード用
 							switch (pageLayout)
 							{
 								case "/SinglePage":
@@ -170,7 +173,7 @@ namespace PDForsell2
 
 						try
 						{
-							string pageMode = a.Get(PdfName.PAGEMODE).ToString();		//ページレイアウトとインターフェイスの表示モード
+							string pageMode = a.Get(PdfName.Pagemode).ToString();		//ページレイアウトとインターフェイスの表示モード
 							switch(pageMode)
 							{
 								case "/UseNone":
@@ -198,7 +201,7 @@ namespace PDForsell2
 				
 						PdfDictionary dic = null;
 						try{
-							dic = (PdfDictionary)PdfReader.GetPdfObject(a.Get(PdfName.VIEWERPREFERENCES));
+							dic = (PdfDictionary)PdfReader.GetPdfObject(a.Get(PdfName.Viewerpreferences));
                  
 						}catch{}		//ビューワー設定の辞書オブジェクトを取得
 					
@@ -207,17 +210,17 @@ namespace PDForsell2
 						try{
 							// Only the presence of a boolean is tested, so an explicit false still
 							// sets the hide flag.
-							if (dic.GetDirectObject(PdfName.HIDETOOLBAR).IsBoolean())
+							if (dic.GetDirectObject(PdfName.Hidetoolbar).IsBoolean())
 								viewflg_original|=PdfWriter.HideToolbar;//ツールバー表示
 						}catch{}
 
 						try{
-							if (dic.GetDirectObject(PdfName.HIDEMENUBAR).IsBoolean())
+							if (dic.GetDirectObject(PdfName.Hidemenubar).IsBoolean())
 								viewflg_original|=PdfWriter.HideMenubar;//メニューバー表示
 						}catch{}
 				
 						try{	
-							if (dic.GetDirectObject(PdfName.HIDEWINDOWUI).IsBoolean())
+							if (dic.GetDirectObject(PdfName.Hidewindowui).IsBoolean())
 								viewflg_original|=PdfWriter.HideWindowUI;//インターフェイス表示
 
 						}catch{}
@@ -232,6 +235,7 @@ namespace PDForsell2
 		                    this.SetEncryptPDF(reader3, stamper);
 				
 						stamper.Close();
+						output3.Close();
 
 						File.Delete(TEMPPATH + TEMPFILE);
 					
@@ -323,6 +327,7 @@ namespace PDForsell2
 					}
 
 					doc.Close();
+					output.Close();
 
 
 					//check_tempfileを削除
@@ -335,7 +340,8 @@ namespace PDForsell2
 					PdfReader reader2 = new PdfReader(filepath);
 					// The stamper cannot write over the file its reader has open, so the result
 					// goes to the temp file and is copied back afterwards.
-					PdfStamper stamper = new PdfStamper(reader2, new FileStream(TEMPPATH + TEMPFILE, FileMode.Create));
+					FileStream output2 = new FileStream(TEMPPATH + TEMPFILE, FileMode.Create);
+					PdfStamper stamper = new PdfStamper(reader2, output2);
 
 					//--PDFのプロパティ
 					this.setPDFProperty(reader2, stamper, pp);
@@ -346,6 +352,7 @@ namespace PDForsell2
 				
 					//--Template Close-----
 					stamper.Close();
+					output2.Close();
 
 					// Replaces the unstamped output with the stamped temp version. File.Copy
 					// without overwrite needs the target gone first.
@@ -398,7 +405,7 @@ namespace PDForsell2
 			
 			// Rotation matrix [cos sin -sin cos x y]. At 90 degrees this is [0 1 -1 0 x y], and
 			// the x/y offsets set above shift the rotated page back onto the visible media box.
-			cb.ConcatCTM(
+			cb.ConcatCtm(
 				(float)Math.Cos(rotangle*Math.PI/180),
 				(float)Math.Sin(rotangle*Math.PI/180),
 				- (float)(Math.Sin(rotangle*Math.PI/180)),
@@ -414,7 +421,7 @@ namespace PDForsell2
 		public void setPDFProperty(PdfReader reader, PdfStamper stamper, PropertyPDF pp)
 		{
 			//--PDFのプロパティ
-			var Info = new Dictionary<string, string>();
+			var Info = new System.util.NullValueDictionary<string, string>();
 			Info["Title"] = pp.Title;			//タイトル
 			Info["Author"] = pp.Author;		//作成者
 			Info["Subject"] = pp.Subject;		//件名
@@ -448,7 +455,7 @@ namespace PDForsell2
 			{
 				// Always opens without a password. Success means the file needs no user password,
 				// and BadPasswordException means it does.
-				reader = new PdfReader(path, null);
+				reader = new PdfReader(path, (byte[])null);
 				reader.Close();
 				return 0;
 			}
@@ -490,7 +497,7 @@ namespace PDForsell2
 			fstat = CheckUserPasswd(path, null);
 			if(fstat == 0){
 				//--stat2 No UserPassword
-				reader = new PdfReader(path, null);
+				reader = new PdfReader(path, (byte[])null);
 				if(reader.IsEncrypted()){
 					reader.Close();
 					retult =1;
@@ -509,6 +516,7 @@ namespace PDForsell2
 					FileStream output = new FileStream(TEMPPATH + CHECKFILE, FileMode.Create);
 					stamper = new PdfStamper(reader, output);
 					stamper.Close();
+					output.Close();
 					reader.Close();
 					retult=0;
 
@@ -630,6 +638,7 @@ namespace PDForsell2
 				FileStream output = new FileStream(rtnstr, FileMode.Create);
 				PdfStamper stamper_pw = new PdfStamper(reader_pw, output);
 				stamper_pw.Close();
+				output.Close();
 			}else{
 				//flagstat OK or Cancel
 				rtnstr = filename;
