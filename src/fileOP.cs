@@ -657,8 +657,8 @@ namespace PDForsell2
 			Sflg sf = this.SetIniData();
 			//暗号強度
 			if(sf.encrypt == 1){
-				// The first argument of SetEncryption selects 40-bit strength when true. Any level
-				// other than 1 or 2 leaves it false.
+				// fe true selects 40-bit strength; SetEncryption reads its first argument as 128-bit
+				// strength, so it gets !fe. Any level other than 1 or 2 leaves fe false.
 				fe = true;		//40kbit
 			}else if(sf.encrypt == 2){
 				fe = false;		//128bit
@@ -705,7 +705,7 @@ namespace PDForsell2
 				flg = 0;
 				fe = false;
 			}
-			stamper.SetEncryption(fe, sf.passwd_user, sf.passwd_owner, flg);
+			stamper.SetEncryption(!fe, sf.passwd_user, sf.passwd_owner, flg);
 		}
 		#endregion
 
