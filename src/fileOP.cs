@@ -31,10 +31,12 @@ namespace PDForsell2
 		{
 			Form fp = li.FindForm();
 			SetIniData();
+			// Also closed on failure, so the output file is free for the next try.
+			FileStream output = null, output3 = null;
 			
 			try
 			{
-				FileStream output = new FileStream(path, FileMode.Create);
+				output = new FileStream(path, FileMode.Create);
 				
 				Document doc = new Document();
 				PdfWriter writer = PdfWriter.GetInstance(doc, output);
@@ -135,7 +137,7 @@ namespace PDForsell2
 
 					{
 						PdfReader reader3 = new PdfReader(TEMPPATH + TEMPFILE);
-						FileStream output3 = new FileStream(path, FileMode.Create);
+						output3 = new FileStream(path, FileMode.Create);
 						PdfStamper stamper = new PdfStamper(reader3, output3);
 						
 						//PDFのプロパティ
@@ -208,22 +210,22 @@ namespace PDForsell2
 						// dic stays null when the source has no /ViewerPreferences. Each check is
 						// wrapped separately so one missing key does not skip the others.
 						try{
-							// Only the presence of a boolean is tested, so an explicit false still
-							// sets the hide flag.
-							if (dic.GetDirectObject(PdfName.Hidetoolbar).IsBoolean())
+							// Only a true value sets the hide flag; false or a missing key leaves it.
+							if (dic.GetAsBoolean(PdfName.Hidetoolbar).BooleanValue)
 								viewflg_original|=PdfWriter.HideToolbar;//ツールバー表示
 						}catch{}
 
 						try{
-							if (dic.GetDirectObject(PdfName.Hidemenubar).IsBoolean())
+							if (dic.GetAsBoolean(PdfName.Hidemenubar).BooleanValue)
 								viewflg_original|=PdfWriter.HideMenubar;//メニューバー表示
 						}catch{}
 				
 						try{	
-							if (dic.GetDirectObject(PdfName.Hidewindowui).IsBoolean())
+							if (dic.GetAsBoolean(PdfName.Hidewindowui).BooleanValue)
 								viewflg_original|=PdfWriter.HideWindowUI;//インターフェイス表示
 
 						}catch{}
+						reader_original.Close();
 
 						// Zero means nothing was found, and the output keeps the stamper's default
 						// viewer settings.
@@ -245,6 +247,8 @@ namespace PDForsell2
 			}
 			catch
 			{
+				if (output != null) output.Close();
+				if (output3 != null) output3.Close();
 				MessageBox.Show(Properties.Resources.Error4, Properties.Resources.Error1, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}	
@@ -256,6 +260,7 @@ namespace PDForsell2
         public void SeparateAll(ListView li, bool secu, string path, string filename, PropertyPDF pp)
 		{
 			Form fp = li.FindForm();
+			FileStream output = null;
 			try
 			{
 				SetIniData();
@@ -275,7 +280,7 @@ namespace PDForsell2
 					filepath = Path.Combine(path, filename + "-" + (i+1).ToString("d2") + ".pdf");
 					
 					//--■--PDF output--
-					FileStream output = new FileStream(filepath, FileMode.Create);
+					output = new FileStream(filepath, FileMode.Create);
 				
 					//--Instantiate iTextSharp.Document
 					Document doc = new Document();
@@ -364,6 +369,7 @@ namespace PDForsell2
 			}
 			catch
 			{
+				if (output != null) output.Close();
 				MessageBox.Show(Properties.Resources.Error4, Properties.Resources.Error1, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
@@ -502,18 +508,19 @@ namespace PDForsell2
 					reader.Close();
 					retult =1;
 				} else {
+					reader.Close();
 					retult =0;
 				}
 			}else if(fstat == 1){
 				//--Got UserPassword, Will Need Try OwnerPassword
-
+				FileStream output = null;
 				try{
 					//--Try Write
 					reader = new PdfReader(path, userPassword);
 					PdfStamper stamper = null;
 					// Treats writing a copy through PdfStamper as proof of owner rights. An
 					// IOException marks the file as locked.
-					FileStream output = new FileStream(TEMPPATH + CHECKFILE, FileMode.Create);
+					output = new FileStream(TEMPPATH + CHECKFILE, FileMode.Create);
 					stamper = new PdfStamper(reader, output);
 					stamper.Close();
 					output.Close();
@@ -525,6 +532,8 @@ namespace PDForsell2
 
 				}catch(IOException){
 					retult=1;
+					if(output != null)
+						output.Close();
 					if(reader != null)
 						reader.Close();
 					reader = null;
@@ -628,7 +637,7 @@ namespace PDForsell2
 			if(permited_pw != null){
 				// The unlocked copy is saved to the temp folder with a _unlocked suffix.
 				// deleteTempfiles removes these by that pattern.
-				rtnstr = TEMPPATH + Path.GetFileName(filename).Replace(".pdf", "_unlocked.pdf");
+				rtnstr = TEMPPATH + Path.GetFileNameWithoutExtension(filename) + "_unlocked.pdf";
 				//tempファイル削除
 				if(!File.Exists(rtnstr)){
 					File.Delete(rtnstr);
@@ -641,6 +650,7 @@ namespace PDForsell2
 				output.Close();
 			}else{
 				//flagstat OK or Cancel
+				reader_pw.Close();
 				rtnstr = filename;
 			}
 			
@@ -698,8 +708,8 @@ namespace PDForsell2
 			}
 			
 			// With only a user password, it is also used as the owner password, the permissions
-			// are cleared to 0, and 128-bit strength is forced.
-			if(sf.passwd_user != null && sf.passwd_owner == null){
+			// are cleared to 0, and 128-bit strength is forced. An empty setting counts as none.
+			if(!string.IsNullOrEmpty(sf.passwd_user) && string.IsNullOrEmpty(sf.passwd_owner)){
 				//--user password only
 				sf.passwd_owner = sf.passwd_user;
 				flg = 0;

@@ -93,6 +93,8 @@ namespace PDForsell2.Tests
                 string userOnly = Encrypted(form, "user", 1, 0, "u", null);
                 Assert.Throws<BadPasswordException>(() => new PdfReader(userOnly));
                 Assert.Equal(PdfWriter.STANDARD_ENCRYPTION_128, CryptoMode(userOnly, "u"));
+                // The settings give an unset password back as "" after a restart.
+                Assert.Equal(PdfWriter.STANDARD_ENCRYPTION_128, CryptoMode(Encrypted(form, "emptyOwner", 1, 0, "u", ""), "u"));
 
                 PdfReader reader = new PdfReader(Encrypted(form, "noprint", 2, 1, "u", "o"), Encoding.ASCII.GetBytes("o"));
                 Assert.Equal(0, reader.Permissions & PdfWriter.AllowPrinting);
