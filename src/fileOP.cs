@@ -90,7 +90,7 @@ namespace PDForsell2
 						// The CTM is applied to the shared DirectContent of the new page before
 						// AddTemplate. NewPage must come first, or the transform would land on the
 						// previous page.
-						cb = affineTrance(cb, page, (int)newRotate);
+						cb = affineTransform(cb, page, (int)newRotate);
 						cb.AddTemplate(page, (float)(page.PdfWriter.PageSize.Left), (float)(page.PdfWriter.PageSize.Bottom));
 					}
 
@@ -147,14 +147,14 @@ namespace PDForsell2
 						// first file. An empty selection throws here and ends up in the outer
 						// error dialog.
 						PdfReader reader_original = new PdfReader(li.SelectedItems[0].SubItems[3].Tag.ToString());
-						PdfDictionary a = reader_original.Catalog;
+						PdfDictionary catalog = reader_original.Catalog;
 						//ビューア設定
 						int viewflg_original = 0;
 						// If the catalog has no /PageLayout, Get returns null and ToString throws.
 						// The empty catch then leaves the flag untouched.
 						try
 						{
-							string pageLayout = a.Get(PdfName.Pagelayout).ToString();	//ページレイアウトのモード用
+							string pageLayout = catalog.Get(PdfName.Pagelayout).ToString();	//ページレイアウトのモード用
 							switch (pageLayout)
 							{
 								case "/SinglePage":
@@ -175,7 +175,7 @@ namespace PDForsell2
 
 						try
 						{
-							string pageMode = a.Get(PdfName.Pagemode).ToString();		//ページレイアウトとインターフェイスの表示モード
+							string pageMode = catalog.Get(PdfName.Pagemode).ToString();		//ページレイアウトとインターフェイスの表示モード
 							switch(pageMode)
 							{
 								case "/UseNone":
@@ -203,7 +203,7 @@ namespace PDForsell2
 				
 						PdfDictionary dic = null;
 						try{
-							dic = (PdfDictionary)PdfReader.GetPdfObject(a.Get(PdfName.Viewerpreferences));
+							dic = (PdfDictionary)PdfReader.GetPdfObject(catalog.Get(PdfName.Viewerpreferences));
                  
 						}catch{}		//ビューワー設定の辞書オブジェクトを取得
 					
@@ -325,7 +325,7 @@ namespace PDForsell2
 
 						//ページに対して
 						PdfImportedPage page = writer.GetImportedPage(reader, j);
-						cb = affineTrance(cb, page, (int)newRotate);
+						cb = affineTransform(cb, page, (int)newRotate);
 						// Unlike CombineAll, the template is placed at 0,0, not at the writer's
 						// page-size origin.
 						cb.AddTemplate(page, 0f, 0f);
@@ -380,7 +380,7 @@ namespace PDForsell2
         //------------------------------------------
         //回転したページのアフィン座標
         //------------------------------------------
-        public PdfContentByte affineTrance(PdfContentByte cb, PdfImportedPage page, int rotangle)
+        public PdfContentByte affineTransform(PdfContentByte cb, PdfImportedPage page, int rotangle)
         {
             float x = page.PdfWriter.PageSize.Left;
 			float y = page.PdfWriter.PageSize.Bottom;
@@ -421,7 +421,7 @@ namespace PDForsell2
 				);
 			
             return cb;
-        }//---------public PdfContentByte affineTrance()
+        }//---------public PdfContentByte affineTransform()
 		
 		//--PDFのプロパティ付与
 		public void setPDFProperty(PdfReader reader, PdfStamper stamper, PropertyPDF pp)
@@ -487,7 +487,7 @@ namespace PDForsell2
 		{
 			PdfReader reader = null;
 			byte[] userPassword = null;
-			int retult = -1;
+			int result = -1;
 
 			if(userpw == ""){
 				userpw = null;
@@ -506,10 +506,10 @@ namespace PDForsell2
 				reader = new PdfReader(path, (byte[])null);
 				if(reader.IsEncrypted()){
 					reader.Close();
-					retult =1;
+					result =1;
 				} else {
 					reader.Close();
-					retult =0;
+					result =0;
 				}
 			}else if(fstat == 1){
 				//--Got UserPassword, Will Need Try OwnerPassword
@@ -525,13 +525,13 @@ namespace PDForsell2
 					stamper.Close();
 					output.Close();
 					reader.Close();
-					retult=0;
+					result=0;
 
 					File.Delete(TEMPPATH + CHECKFILE);
 					reader = null;
 
 				}catch(IOException){
-					retult=1;
+					result=1;
 					if(output != null)
 						output.Close();
 					if(reader != null)
@@ -540,7 +540,7 @@ namespace PDForsell2
 				}
 			}
 			
-			return retult;
+			return result;
 		}
 
 		//暗号化パスワードの判定
@@ -569,15 +569,15 @@ namespace PDForsell2
         public string setPwdFile(string filename)
         {         
 			PasswordDialog pwd;
-			int flast=0, fedit=0;
+			int fstat=0, fedit=0;
 
 			//--Initialize【clear Password】
 			Properties.Settings.Default.openPassword = null;
 			Properties.Settings.Default.editPassword = null;
 
 			//--stat.1　CheckUserPassword
-			flast = CheckUserPasswd(filename,null);
-			if(flast == 0){
+			fstat = CheckUserPasswd(filename,null);
+			if(fstat == 0){
 				//--stat.2 Unlocked
 				//--check EditPassword　but Not UserPassword
 				Properties.Settings.Default.openPassword = null;
@@ -600,7 +600,7 @@ namespace PDForsell2
 					return "";
 				}
 
-			} else if(flast == 1){
+			} else if(fstat == 1){
 				//--stat.3 Locked
 				//-------OpenPassword
 				Properties.Settings.Default.labelPasswordDialog = Path.GetFileName(filename) + Properties.Resources.Dialog20;
