@@ -52,17 +52,15 @@ namespace PDForsell2
 					int[] PageNum = ((MainForm)fp).ExPageNum(li1.SubItems[1].Text);
 					//ファイル
 					PdfReader reader = new PdfReader(li1.SubItems[3].Tag.ToString());
-					int pagecount = reader.NumberOfPages;
 
 					// PageNum holds the first and last page, inclusive and 1-based, as returned by
 					// ExPageNum for the range text.
 					for (int i = PageNum[0]; i <= PageNum[1]; i++)
 					{
 						//ページの情報を取得
-						Rectangle psize = reader.GetPageSize(i);
-						// Overwrites the plain size. The rotation-aware size is the one used, so
-						// pages the source already rotates keep their orientation.
-						psize = reader.GetPageSizeWithRotation(i);
+						// The rotation-aware size, so pages the source already rotates keep their
+						// orientation.
+						Rectangle psize = reader.GetPageSizeWithRotation(i);
 
 						//回転
 						if (rotang == 90 || rotang == 270)
@@ -91,7 +89,7 @@ namespace PDForsell2
 						// AddTemplate. NewPage must come first, or the transform would land on the
 						// previous page.
 						cb = affineTransform(cb, page, (int)newRotate);
-						cb.AddTemplate(page, (float)(page.PdfWriter.PageSize.Left), (float)(page.PdfWriter.PageSize.Bottom));
+						cb.AddTemplate(page, page.PdfWriter.PageSize.Left, page.PdfWriter.PageSize.Bottom);
 					}
 
 				}
@@ -295,14 +293,12 @@ namespace PDForsell2
 					int[] PageNum = ((MainForm)fp).ExPageNum(li.Items[i].SubItems[1].Text);
 					//ファイル
 					PdfReader reader = new PdfReader(li.Items[i].SubItems[3].Tag.ToString());
-					int pagecount = reader.NumberOfPages;
 
 
 					for (int j = PageNum[0]; j <= PageNum[1]; j++)
 					{
 						//ページの情報を取得
-						Rectangle psize = reader.GetPageSize(j);
-						psize = reader.GetPageSizeWithRotation(j);	//Trim非対応対策
+						Rectangle psize = reader.GetPageSizeWithRotation(j);	//Trim非対応対策
 
 						//回転
 						if( rotang == 90 || rotang == 270)
@@ -452,9 +448,6 @@ namespace PDForsell2
 			PdfReader reader = null;
 			if(userpw == ""){
 				userpw = null;
-			}
-			if(userpw != null){
-				byte[] userPassword = System.Text.Encoding.ASCII.GetBytes(userpw);
 			}
 
 			try
